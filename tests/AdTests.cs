@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ELBERA.ADV.Sigmob;
+using ELBERA.ADV.YouLiangHui;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The ad scripts keep static state, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ELBERA.ADV.Tests {
+    /// <summary>
+    /// Each test gets the scene that the example builds, with the game's server on a free loopback
+    /// port; the server keeps the path and query of each report.
+    /// </summary>
+    public sealed class AdTests : IDisposable
+    {
+        private readonly HttpListener server = new HttpListener();
+        private readonly List<string> reports = new List<string>();
+        private readonly TextWriter consoleBefore = Console.Out;
+        private readonly StringWriter console = new StringWriter();
+        private readonly GameObject scene = new GameObject();
+        private readonly YFAdvMgr mgr;
+        private readonly Text information = new Text();
+        private int rewards;
+        private int splashOvers;
+
+        public AdTests()
+        {
+            Console.SetOut(console);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string serverUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            server.Prefixes.Add(serverUrl);
+            server.Start();
+            new Thread(Answer) { IsBackground = true }.Start();
+
+            mgr = scene.AddComponent<YFAdvMgr>();
+            mgr.onReward = () => rewards++;
+            mgr.onSplashAdOver = () => splashOvers++;
+            scene.AddComponent<ADHTTP>().serverUrl = serverUrl;
+            scene.AddComponent<UnionExample>();
+            scene.AddComponent<SplashExample>();
+            scene.AddComponent<SigmobAdMgr>().information = information;
+        }
+
+        public void Dispose()
+        {
+            server.Close();
+            Console.SetOut(consoleBefore);
+        }
+
+        private void Answer()
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext context = server.GetContext();
+                    lock (reports)
+                    {
+                        reports.Add(context.Request.Url.PathAndQuery);
+                    }
+                    context.Response.Close();
+                }
+            }
+            catch (Exception)
+            {
+                // The server was closed at the end of the test.
+            }
+        }
+
+        [Fact]
+        public void RewardedVideoGrantsOnCloseReportsItAndReloads()
+        {
+            scene.SendMessage("LoadRewardVeido");
+            scene.SendMessage("ShowRewardAd");
+            Assert.Equal(1, rewards);
+            Assert.Equal(new[] { "/closeAdvert?advId=" }, reports);
+
+            scene.SendMessage("ShowRewardAd");
+            Assert.Equal(2, rewards);
+        }
+    }
+}
