@@ -87,5 +87,83 @@ namespace ELBERA.ADV.Tests {
             scene.SendMessage("ShowRewardAd");
             Assert.Equal(2, rewards);
         }
+
+        [Fact]
+        public void RewardedShowWithoutAdAsksForALoadAndStartsOne()
+        {
+            scene.SendMessage("ShowRewardAd");
+            Assert.Equal("请先加载广告", information.text);
+            Assert.Equal(0, rewards);
+
+            scene.SendMessage("ShowRewardAd");
+            Assert.Equal(1, rewards);
+        }
+
+        [Fact]
+        public void InterstitialReportsItsShowAndGrantsNothing()
+        {
+            scene.SendMessage("ShowIntersititialAd");
+            Assert.Equal("请先加载广告", information.text);
+            Assert.Empty(reports);
+
+            scene.SendMessage("LoadIntersititialAd");
+            scene.SendMessage("ShowIntersititialAd");
+            Assert.Equal(new[] { "/addAdvert?advId=" + YFAdvID.sigmob_intersititialVideoPosId + "&advType=3&advSource=4" }, reports);
+            Assert.Equal(0, rewards);
+        }
+
+        [Theory]
+        [InlineData("LoadSplash")]
+        [InlineData("LoadVideoSplash")]
+        public void SplashShowsReportsAndEnds(string load)
+        {
+            scene.SendMessage(load);
+            Assert.True(mgr.isSplashAdShow);
+            Assert.Equal(new[] { "/addAdvert?advId=" + YFAdvID.ylh_splashPosId + "&advType=4&advSource=2" }, reports);
+            Assert.Equal(1, splashOvers);
+        }
+
+        [Fact]
+        public void SplashShowBeforeAnyLoadIsRefused()
+        {
+            scene.SendMessage("ShowSplashAd");
+            Assert.False(mgr.isSplashAdShow);
+            Assert.Empty(reports);
+            Assert.Equal(0, splashOvers);
+        }
+
+        [Theory]
+        [InlineData("OnApplicationQuit")]
+        [InlineData("OnDestroy")]
+        public void QuitDropsBothAds(string quit)
+        {
+            scene.SendMessage("LoadRewardVeido");
+            scene.SendMessage("LoadIntersititialAd");
+            scene.SendMessage(quit);
+
+            scene.SendMessage("ShowRewardAd");
+            scene.SendMessage("ShowIntersititialAd");
+            Assert.Equal("请先加载广告", information.text);
+            Assert.Equal(0, rewards);
+            Assert.Empty(reports);
+        }
+
+        [Fact]
+        public void ReportReachesTheSdk()
+        {
+            scene.SendMessage("Report");
+            Assert.Contains("[GDTAction] action START_APP", console.ToString());
+            Assert.Contains("[DataDetector] event testEventName string=string int=456", console.ToString());
+        }
+
+        [Fact]
+        public void UnreachableServerIsLoggedAndTheRewardStillGranted()
+        {
+            server.Close();
+            scene.SendMessage("LoadRewardVeido");
+            scene.SendMessage("ShowRewardAd");
+            Assert.Contains("Error: ADHTTP closeAdvert?advId= failed", console.ToString());
+            Assert.Equal(1, rewards);
+        }
     }
 }
