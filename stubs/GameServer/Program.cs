@@ -9,12 +9,15 @@ using System.Text;
 namespace GameServer {
     public static class Program
     {
+        // ADHTTP's default serverUrl.
+        private const string address = "http://localhost:8080/";
+
         static void Main()
         {
             HttpListener server = new HttpListener();
-            server.Prefixes.Add("http://localhost:8080/");
+            server.Prefixes.Add(address);
             server.Start();
-            Console.WriteLine("Game server stand-in listening on http://localhost:8080/");
+            Console.WriteLine("Game server stand-in listening on " + address);
             while (true)
             {
                 HttpListenerContext context = server.GetContext();
