@@ -1,5 +1,5 @@
 // Stand-in for the Sigmob ad SDK, which is not rebuilt: every load fills at once and every show
-// plays the ad through to its close, with no network and no real ads.
+// plays the ad through to its close (or, with userSkips, skips it), with no network and no real ads.
 using System;
 
 namespace Wind.Advertisements {
@@ -73,6 +73,8 @@ namespace Wind.Advertisements {
     public class RewardVideoAd : WindAd
     {
         private IRewardVideoAdListener listener;
+        // The player skips or closes each video before its end.
+        public static bool userSkips;
 
         public RewardVideoAd(Request request) : base(request)
         {
@@ -93,8 +95,15 @@ namespace Wind.Advertisements {
         {
             loaded = false;
             listener.OnAdShow(this);
-            listener.OnVideoComplete(this);
-            listener.OnAdClose(this, new RewardInfo { IsCompletedView = true });
+            if (userSkips)
+            {
+                listener.OnSkippedVideo(this);
+            }
+            else
+            {
+                listener.OnVideoComplete(this);
+            }
+            listener.OnAdClose(this, new RewardInfo { IsCompletedView = !userSkips });
         }
     }
 

@@ -54,6 +54,7 @@ namespace ELBERA.ADV.Tests {
         {
             server.Close();
             Console.SetOut(consoleBefore);
+            Wind.Advertisements.RewardVideoAd.userSkips = false;
         }
 
         private void Answer()
@@ -77,7 +78,7 @@ namespace ELBERA.ADV.Tests {
         }
 
         [Fact]
-        public void RewardedVideoGrantsOnCloseReportsItAndReloads()
+        public void RewardedVideoGrantsOnAWatchedCloseReportsItAndReloads()
         {
             scene.SendMessage("LoadRewardVeido");
             scene.SendMessage("ShowRewardAd");
@@ -86,6 +87,12 @@ namespace ELBERA.ADV.Tests {
 
             scene.SendMessage("ShowRewardAd");
             Assert.Equal(2, rewards);
+
+            // A skipped video is closed and reported, but earns nothing.
+            Wind.Advertisements.RewardVideoAd.userSkips = true;
+            scene.SendMessage("ShowRewardAd");
+            Assert.Equal(2, rewards);
+            Assert.Equal(3, reports.Count);
         }
 
         [Fact]

@@ -107,8 +107,11 @@ namespace ELBERA.ADV.Sigmob {
                 // The close is reported with an empty string.
                 YFAdvMgr.Instance.CloseAdToServer("");
                 SigmobAdMgr.Instance.LoadRewardVeido();
-                // Granted on every close, whatever IsCompletedView says.
-                YFAdvMgr.Instance.CallReward();
+                // Granted only when the video was watched to its end.
+                if (info.IsCompletedView)
+                {
+                    YFAdvMgr.Instance.CallReward();
+                }
             }
 
             public void OnAdShow(RewardVideoAd ad)
