@@ -111,18 +111,11 @@ namespace Tencent.GDT {
 
     public class AdError
     {
-        private readonly int errorCode;
         private readonly string errorMsg;
 
-        public AdError(int errorCode, string errorMsg)
+        public AdError(string errorMsg)
         {
-            this.errorCode = errorCode;
             this.errorMsg = errorMsg;
-        }
-
-        public int GetErrorCode()
-        {
-            return errorCode;
         }
 
         public string GetErrorMsg()

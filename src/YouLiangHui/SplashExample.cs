@@ -115,8 +115,6 @@ namespace ELBERA.ADV.YouLiangHui {
 
             public void OnError(AdError error)
             {
-                // The code is read, but only the message reaches the toast and the log.
-                int code = error.GetErrorCode();
                 string message = error.GetErrorMsg();
                 string resultLog = "OnError" + message;
                 ToastHelper.ShowToast(resultLog);
